@@ -77,12 +77,7 @@ namespace RalsaRio.AccountManagement
                     body = Answer(XDocument.Load(context.Request.InputStream));
                     context.Response.StatusCode = 200;
                 }
-                catch (XmlException ex)
-                {
-                    body = Fault(ex.Message);
-                    context.Response.StatusCode = 500;
-                }
-                catch (InvalidOperationException ex)
+                catch (Exception ex) when (ex is XmlException || ex is InvalidOperationException)
                 {
                     body = Fault(ex.Message);
                     context.Response.StatusCode = 500;
