@@ -651,7 +651,7 @@ namespace RalsaRio
             try
             {
                 accountInquiryRequest = new accountInquiryRequest();
-                accountInquiryRequest.application_id = participantIdentity.accountParms.FirstOrDefault(ap => ap.parmName != null && ap.parmName.Equals("applicationId", StringComparison.CurrentCultureIgnoreCase)).parmValue; ;
+                accountInquiryRequest.application_id = participantIdentity.accountParms.FirstOrDefault(ap => ap.parmName != null && ap.parmName.Equals("applicationId", StringComparison.CurrentCultureIgnoreCase)).parmValue;
                 accountInquiryRequest.card_number = "";
                 accountInquiryRequest.puid = participantIdentity.accountIdentifier;
                 accountInquiryRequest.ppd = "";
@@ -778,7 +778,7 @@ namespace RalsaRio
                         {
                             foreach (var param in parameters)
                             {
-                                loggMessage = loggMessage.Replace(string.Format("{0}", param.Key), param.Value);
+                                loggMessage = loggMessage.Replace(param.Key, param.Value);
                                 loggMessage = loggMessage.Replace("{", "");
                                 loggMessage = loggMessage.Replace("}", "");
                             }
